@@ -8,7 +8,7 @@ namespace SeldaVo
     {
         enum  chineseChar{ 零, 壹, 贰, 叁, 肆, 伍, 陆, 柒, 捌, 玖 };
         enum  charValue{ 个 = 1, 拾, 佰, 仟 };
-        enum  c{ 元 = 1, 万, 亿, 兆 };
+        enum  c{ 元 = 1, 万, 亿, 兆, 京, 垓, 秭, 穰 };
         enum  afterPoint { 角, 分 };
 
         public ToChineseValue()
@@ -65,8 +65,7 @@ namespace SeldaVo
                         // 4,3,2,1 to 仟,佰,拾,个.
                         rtn = rtn + ((charValue)(charString1[j].Length - a)).ToString(); //charValue数组个拾佰仟，充值单位
                     }
-                    // Only four group units exist, so an integer part longer than sixteen digits
-                    // casts to an undefined enum value.
+                    // Eight group units cover the 29 integer digits a decimal can hold.
                     rtn = rtn + ((c)(charString1.Length- j)).ToString();
                 }
 
@@ -101,6 +100,16 @@ namespace SeldaVo
                 rtn = nSb.Replace("零万", "万").ToString();
                 rtn = nSb.Replace("亿万", "亿").ToString();
                 rtn = nSb.Replace("零亿", "亿").ToString();
+                rtn = nSb.Replace("兆亿", "兆").ToString();
+                rtn = nSb.Replace("零兆", "兆").ToString();
+                rtn = nSb.Replace("京兆", "京").ToString();
+                rtn = nSb.Replace("零京", "京").ToString();
+                rtn = nSb.Replace("垓京", "垓").ToString();
+                rtn = nSb.Replace("零垓", "垓").ToString();
+                rtn = nSb.Replace("秭垓", "秭").ToString();
+                rtn = nSb.Replace("零秭", "秭").ToString();
+                rtn = nSb.Replace("穰秭", "穰").ToString();
+                rtn = nSb.Replace("零穰", "穰").ToString();
                 rtn = nSb.Replace("零拾", "零").ToString();
                 rtn = nSb.Replace("零佰", "零").ToString();
                 rtn = nSb.Replace("零仟", "零").ToString();

@@ -46,5 +46,15 @@ namespace SeldaVo.Tests
         {
             Assert.Equal(expected, Write(amount));
         }
+
+        // Group units past 亿 (兆 京 垓 秭 穰) up to decimal.MaxValue, and zero groups folded below each.
+        [Theory]
+        [InlineData("100000000000000", "壹佰兆元整")]
+        [InlineData("10000000000000000000000000000", "壹穰元整")]
+        [InlineData("79228162514264337593543950335", "柒穰玖仟贰佰贰拾捌秭壹仟陆佰贰拾伍垓壹仟肆佰贰拾陆京肆仟叁佰叁拾柒兆伍仟玖佰叁拾伍亿肆仟叁佰玖拾伍万零叁佰叁拾伍元整")]
+        public void LargeGroupUnits(string amount, string expected)
+        {
+            Assert.Equal(expected, Write(amount));
+        }
     }
 }
