@@ -8,7 +8,7 @@ namespace SeldaVo
     {
         enum  chineseChar{ 零, 壹, 贰, 叁, 肆, 伍, 陆, 柒, 捌, 玖 };
         enum  charValue{ 个 = 1, 拾, 佰, 仟 };
-        enum  c{ 元 = 1, 万, 亿, 兆, 京, 垓, 秭, 穰 };
+        enum  groupUnit{ 元 = 1, 万, 亿, 兆, 京, 垓, 秭, 穰 };
         enum  afterPoint { 角, 分 };
 
         public ToChineseValue()
@@ -31,7 +31,7 @@ namespace SeldaVo
             nf.CurrencyDecimalDigits = 2; 
             nf.CurrencySymbol = ""; 
             // Groups of four digits match the Chinese units: each comma-separated group takes 元,
-            // 万, 亿 or 兆 by its position from the right, e.g. 123456789.5 formats as
+            // 万, 亿, 兆 and so on by its position from the right, e.g. 123456789.5 formats as
             // "1,2345,6789.50".
             nf.CurrencyGroupSizes = new int[] { 4, 4, 4, 4 }; 
             nf.CurrencyGroupSeparator = ","; 
@@ -66,7 +66,7 @@ namespace SeldaVo
                         rtn = rtn + ((charValue)(charString1[j].Length - a)).ToString(); //charValue数组个拾佰仟，充值单位
                     }
                     // Eight group units cover the 29 integer digits a decimal can hold.
-                    rtn = rtn + ((c)(charString1.Length- j)).ToString();
+                    rtn = rtn + ((groupUnit)(charString1.Length- j)).ToString();
                 }
 
             } 
