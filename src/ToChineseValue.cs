@@ -39,9 +39,7 @@ namespace SeldaVo
             // The "c" format with two decimal digits rounds the fraction to fen, so dString[1]
             // always holds exactly two digits.
             string s = d.ToString("c",nf);
-            string s1 = s.ToString();
-            string[] dString = s1.Split('.');
-            char[] afterPointString = dString[0].ToCharArray();
+            string[] dString = s.Split('.');
             char[] charString = dString[1].ToCharArray();
 
             if (Convert.ToDecimal(dString[0].ToString()) == 0)
