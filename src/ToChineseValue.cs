@@ -78,7 +78,7 @@ namespace SeldaVo
                 for (int m = 0; m < 2; m++)
                 {
                     int chardata = int.Parse(charString[m].ToString());
-                    rtnafterPoint = rtnafterPoint + ((chineseChar)(int.Parse(charString[m].ToString()))).ToString();
+                    rtnafterPoint = rtnafterPoint + ((chineseChar)chardata).ToString();
                     rtnafterPoint = rtnafterPoint + ((afterPoint)m).ToString();
                     if (chardata == 0)
                     {
